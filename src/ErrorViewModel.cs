@@ -79,13 +79,10 @@ public sealed class ErrorViewModel : IEquatable<ErrorViewModel>, IComparable<Err
 		{
 			return 0;
 		}
-		int hash = 0;
 		int seed = -1640531527;
-		string text = requestIdValue;
-		int valueHash = ((text == null) ? 0 : text.GetHashCode());
-		// With hash fixed at 0 the shifts add nothing, so the result is the seed plus the string's
-		// hash, wrapping on overflow; a string hash of 5 gives -1640531522.
-		return seed + (valueHash + (hash << 6) + (hash >> 2));
+		int valueHash = ((requestIdValue == null) ? 0 : requestIdValue.GetHashCode());
+		// The seed plus the string's hash, wrapping on overflow; a string hash of 5 gives -1640531522.
+		return seed + valueHash;
 	}
 
 	public override int GetHashCode()
@@ -110,10 +107,9 @@ public sealed class ErrorViewModel : IEquatable<ErrorViewModel>, IComparable<Err
 
 	public bool Equals(object obj, IEqualityComparer comp)
 	{
-		ErrorViewModel errorViewModel = this;
 		if (obj is ErrorViewModel other)
 		{
-			return errorViewModel.Equals(other, comp);
+			return Equals(other, comp);
 		}
 		return false;
 	}
