@@ -10,7 +10,7 @@ namespace insightintelligence.Models;
 [CompilationMapping(SourceConstructFlags.RecordType)]
 public sealed class ErrorViewModel : IEquatable<ErrorViewModel>, IComparable<ErrorViewModel>, IComparable, IStructuralEquatable, IStructuralComparable
 {
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
+	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	internal string requestIdValue;
 
 	[method: DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(ErrorViewModel))]
